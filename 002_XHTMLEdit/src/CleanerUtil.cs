@@ -116,6 +116,8 @@ namespace XHTMLEdit
 		/// </summary>
 		public System.Xml.XPath.XPathNavigator FixElement(System.Xml.XPath.XPathNavigator Element)
 		{
+			// XslTransform hands a node over only as a result tree fragment: step from its root to the element.
+			if (Element.NodeType == System.Xml.XPath.XPathNodeType.Root) { Element = Element.Clone(); Element.MoveToFirstChild(); }
 			System.Xml.XmlDocument document = new System.Xml.XmlDocument();
 			System.Xml.XmlElement element = (System.Xml.XmlElement)document.AppendChild(document.CreateElement("span"));
 			switch(Element.Name.ToLower())
