@@ -3,10 +3,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Core.Common;
 using Core.Objects;
-using Core.Utilities;
-using WinUI.Dialogs;
 using WinUI.Common;
-using WinUI.UserControls;
 using Core.UserControls.Popup;
 
 namespace WinUI

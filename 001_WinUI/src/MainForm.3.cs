@@ -13,15 +13,12 @@ using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
-using Janus.Windows.GridEX;
-using Janus.Windows.SearchControl;
 using Janus.Windows.EditControls;
 using Core.UserControls;
 using Core.UserControls.Popup;
 using Core.XMLStructs;
 using Core.Common;
 using Core.Objects;
-using Core.Indexer;
 using WinUI.NewFeatures;
 
 namespace WinUI

@@ -6,7 +6,6 @@ using System.Data;
 
 using System.Windows.Forms;
 
-using WinUI.Other;
 
 using Janus.Windows.UI;
 using WinUI.AddFromCD;
@@ -18,7 +17,6 @@ using Core.Objects;
 
 using Janus.Windows.UI.Tab;
 using Janus.Windows.UI.CommandBars;
-using You_Control.Notes.Model;
 using WinUI.Notes;
 
 #endregion

@@ -8,10 +8,6 @@ using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib.Zip;
 
 using WinUI.AddFromCD;
-using WinUI.ExportDialog;
-using WinUI.ChangeLog;
-using WinUI.Searching;
-using WinUI.SettingsDialog;
 
 using Core.Common;
 using Core.UserControls;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Management;
 using System.Windows.Forms;
 
-using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
 using Janus.Windows.UI.Dock;
 
