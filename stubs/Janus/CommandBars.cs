@@ -169,14 +169,20 @@ namespace Janus.Windows.UI.CommandBars
 			{
 				if (inMenu || Children.Count > 0)
 				{
-					ToolStripDropDownItem menu = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+					// On a tool bar: a split button, whose button part runs the command and whose arrow shows the sub-commands.
+					ToolStripDropDownItem menu = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripSplitButton();
 					foreach (UICommand c in Children)
 						menu.DropDownItems.Add(c.MakeItem(source, true));
 					item = menu;
 				}
 				else
 					item = new ToolStripButton();
-				item.Click += delegate { Clicked(source); };
+				item.Click += (sender, e) =>
+				{
+					ToolStripSplitButton split = sender as ToolStripSplitButton;
+					if (Children.Count == 0 || split != null && !split.DropDownButtonPressed)
+						Clicked(source);
+				};
 			}
 			item.Name = string.IsNullOrEmpty(Name) ? key : Name;
 			item.Tag = this;
@@ -185,8 +191,6 @@ namespace Janus.Windows.UI.CommandBars
 
 		void Clicked(object source)
 		{
-			if (Children.Count > 0)
-				return;
 			CommandEventArgs e = new CommandEventArgs(this);
 			UICommandBar bar = source as UICommandBar;
 			UIContextMenu menu = source as UIContextMenu;
@@ -336,7 +340,11 @@ namespace Janus.Windows.UI.CommandBars
 			}
 		}
 
-		internal Size PreferredBarSize { get { return strip == null ? Size : strip.GetPreferredSize(Size.Empty); } }
+		/// <summary>The size the bar needs within this width (a tool bar wraps onto more rows; 0: one row).</summary>
+		internal Size PreferredBarSize(int width)
+		{
+			return strip == null ? Size : strip.GetPreferredSize(new Size(Math.Max(width, 0), 0));
+		}
 
 		ToolStripItemDisplayStyle TopStyle
 		{
@@ -378,7 +386,7 @@ namespace Janus.Windows.UI.CommandBars
 			}
 			if (strip == null)
 			{
-				strip = menu ? new MenuStrip() : new ToolStrip();
+				strip = menu ? new MenuStrip() : new ToolStrip { LayoutStyle = ToolStripLayoutStyle.Flow };
 				strip.Dock = DockStyle.Fill;
 				strip.GripStyle = ToolStripGripStyle.Hidden;
 				strip.CanOverflow = false;	// Mono's renderer fails on an overflow button of no height
@@ -408,7 +416,7 @@ namespace Janus.Windows.UI.CommandBars
 		public void EndInit() { Build(); }
 	}
 
-	/// <summary>Docks at a side of its parent and stacks its command bars by RowIndex, sizing itself to them.</summary>
+	/// <summary>Docks at a side of its parent and stacks its command bars by RowIndex, sizing itself to them; a tool bar too wide for it wraps.</summary>
 	public class UIRebar : Control, ISupportInitialize
 	{
 		public UIRebar()
@@ -431,7 +439,7 @@ namespace Janus.Windows.UI.CommandBars
 					j++;
 				for (int k = i; k < j; k++)
 				{
-					Size s = bars[k].PreferredBarSize;
+					Size s = bars[k].PreferredBarSize(k == j - 1 ? Width - x : 0);
 					int w = k == j - 1 ? Math.Max(s.Width, Width - x) : s.Width;
 					bars[k].SetBounds(x, y, w, s.Height);
 					x += w;

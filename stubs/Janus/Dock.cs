@@ -8,7 +8,7 @@
 //	pm.AddDockPanelInfo(pg.Id, PanelDockStyle.Left, new Size(220, 400), true);
 //	pm.EndPanelInfo();
 //	pg.Text = "Navigate"; pl1.Text = "Chapters"; pl1.InnerContainer = pl1Container; pl1Container.Controls.Add(tree);
-//	this.Controls.Add(pg);	// after the form's DockStyle.Fill control and before the rebars
+//	this.Controls.Add(pg);	// before the rebars; a DockStyle.Fill control, added before or after, docks last
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -26,6 +26,7 @@ namespace Janus.Windows.UI.Dock
 	public class UIPanelManager : Component, ISupportInitialize
 	{
 		readonly List<DockInfo> pending = new List<DockInfo>();
+		Control containerControl;
 
 		public UIPanelManager()
 		{
@@ -33,7 +34,26 @@ namespace Janus.Windows.UI.Dock
 		}
 		public UIPanelManager(IContainer container) : this() { container.Add(this); }
 
-		public Control ContainerControl { get; set; }
+		/// <summary>The form. A Fill-docked control added to it (even after the panels) goes to the front of the z-order, so it docks last, in the room the panels and rebars leave.</summary>
+		public Control ContainerControl
+		{
+			get { return containerControl; }
+			set
+			{
+				if (containerControl != null)
+					containerControl.ControlAdded -= FillLast;
+				containerControl = value;
+				if (value != null)
+					value.ControlAdded += FillLast;
+			}
+		}
+
+		internal static void FillLast(object sender, ControlEventArgs e)
+		{
+			if (e.Control.Dock == DockStyle.Fill)
+				e.Control.BringToFront();
+		}
+
 		/// <summary>The top-level panels and groups.</summary>
 		public UICollection<UIPanelBase> Panels { get; private set; }
 		public PanelVisualStyle VisualStyle { get; set; }
@@ -299,7 +319,9 @@ namespace Janus.Windows.UI.Dock
 		}
 	}
 
+	/// <summary>Holds a panel's controls; a Fill-docked one docks last, below a rebar added before it.</summary>
 	public class UIPanelInnerContainer : Panel
 	{
+		public UIPanelInnerContainer() { ControlAdded += UIPanelManager.FillLast; }
 	}
 }
