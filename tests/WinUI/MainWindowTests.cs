@@ -137,9 +137,12 @@ namespace Tests.WinUITests
 		}
 
 		[Fact]
-		public void LinksInTheChapterOpenStrongsAndReferenceEntries()
+		public void TheNamesComboAndTheLinksInTheChapterOpenReferenceEntries()
 		{
 			GoTo(0, 0);
+			App.Do(() => { Pane("thRef").SelectedIndex = 1; Pane("thRef").SelectedIndex = 0; });
+			App.Do(() => App.Field<UICommand>("cboRef").GetUIComboBox().SelectedIndex = 4);
+			Assert.Contains("the care of God for his people", Text("thRef"));
 			Follow("thMain", h => h.EndsWith("/430"));
 			Assert.Contains("'elohiym", Text("thRef"));
 			App.Command("View_Links");
@@ -164,7 +167,8 @@ namespace Tests.WinUITests
 			{
 				App.Form.BeginInvoke((Action)(() => choose(new DateTime(DateTime.Now.Year, 1, 2))));
 				Assert.Contains("is not installed", App.Answer("OK"));
-				App.Do(() => App.Wait<WinUI.AddFromCD.frmAddFromCD>().Close());
+				Form add = App.Wait<WinUI.AddFromCD.frmAddFromCD>();
+				App.Do(() => add.Close());
 			}
 			finally
 			{
@@ -190,17 +194,36 @@ namespace Tests.WinUITests
 		}
 
 		[Fact]
-		public void EmailWebAndCopyrightCommandsReachTheDesktopOpener()
+		public void EmailWebCopyrightAndWordCommandsReachTheDesktopOpener()
 		{
 			GoTo(0, 0);
 			App.Opened();
 			App.Command("Tools_Email_Chapter");
 			App.Command("Help_Facebook");
 			App.Command("Help_Copyright");
-			string[] opened = App.Opened(3);
+			App.Command("Export_Word_Chapter");
+			string[] opened = App.Opened(4);
+			Assert.Contains(opened, o => o.EndsWith(".rtf") && File.ReadAllText(o).Contains("In the beginning"));
 			Assert.Contains(opened, o => o.StartsWith("mailto:") && o.Contains(Uri.EscapeDataString("In the beginning")));
 			Assert.Contains("http://www.facebook.com/group.php?gid=000000000000", opened);
 			Assert.Contains(Path.Combine(Config.CommonAppDataPath, "Copyright.doc"), opened);
+		}
+
+		[Fact]
+		public void InterFaithOpensWhenInstalled()
+		{
+			string folder = Path.Combine(Config.CommonAppDataPath, "InterFaith");
+			Directory.CreateDirectory(folder);
+			try
+			{
+				App.Command("Tools_InterFaith");
+				Form inter = App.Wait<InterFaithCore.frmInterfaith>();
+				App.Do(() => inter.Close());
+			}
+			finally
+			{
+				Directory.Delete(folder);
+			}
 		}
 
 		[Fact]
