@@ -74,7 +74,7 @@ namespace Core.Objects
 			return Html.Page(Name + ": " + Html.VerseName(book, chapter, 0), body == "" ? "<p>No notes on this chapter.</p>" : body);
 		}
 
-		static string Heading(Entry e)
+		internal static string Heading(Entry e)
 		{
 			string date = e.Day == "" ? "" : DateTime.ParseExact("2000-" + e.Day, "yyyy-MM-dd", CultureInfo.InvariantCulture)
 				.ToString("MMMM d", CultureInfo.InvariantCulture) + (e.Eve ? ", Evening: " : ", Morning: ");

@@ -29,7 +29,7 @@ namespace Core.Search
 				{
 					string[] verses = bible.Books[b].Chapters[c].Verses;
 					for (int v = 0; v < verses.Length; v++)
-						if (words.Length > 0 && words.All(w => verses[v].IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0))
+						if (words.Length > 0 && HoldsAll(verses[v], text))
 						{
 							hits++;
 							body.AppendFormat("<p>{0} {1}</p>\n", Html.VerseLink("SearchResults", bible.BibleNameShort, b, c, v + 1), found.Replace(Html.Encode(verses[v]), "<b class=\"f\">$0</b>"));
@@ -37,6 +37,31 @@ namespace Core.Search
 				}
 			string title = String.Format("\"{0}\" in {1}: {2} verse{3}", text, bible.BibleNameShort, hits, hits == 1 ? "" : "s");
 			return Html.Page(title, hits == 0 ? "<p>No verses found.</p>" : body.ToString());
+		}
+
+		/// <summary>The entries of the installed references whose name or text holds every word, as links to them.</summary>
+		public string SearchReferences(string text)
+		{
+			StringBuilder body = new StringBuilder();
+			foreach (Reference r in ReferenceCollection.Instance)
+				foreach (Entry e in r.Data.Entries.Where(e => HoldsAll(e.ID + " " + e.Title + " " + e.Text, text)))
+					body.AppendFormat("<p>{0}</p>\n", Html.Link(LinkUrl.Make("Reference", r.TLA, -1, -1, -1, e.ID), r.Name + ": " + e.ID));
+			return Html.Page("References holding \"" + text + "\"", body.Length == 0 ? "<p>Nothing found.</p>" : body.ToString());
+		}
+
+		/// <summary>The notes of the installed commentaries that hold every word.</summary>
+		public string SearchCommentaries(string text)
+		{
+			StringBuilder body = new StringBuilder();
+			foreach (Commentary c in CommentaryCollection.Instance)
+				foreach (Entry e in c.Data.Entries.Where(e => HoldsAll(e.Title + " " + e.Text, text)))
+					body.Append(Html.Block(Html.Encode(c.Name) + ": " + Commentary.Heading(e), e.Text));
+			return Html.Page("Commentaries holding \"" + text + "\"", body.Length == 0 ? "<p>Nothing found.</p>" : body.ToString());
+		}
+
+		static bool HoldsAll(string text, string words)
+		{
+			return words.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).All(w => text.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0);
 		}
 
 		/// <summary>The lexicon's entry for the Hebrew (OT) or Greek (NT) number, with the verses that carry it.</summary>

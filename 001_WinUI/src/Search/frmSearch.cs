@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Net;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Core.Common;
@@ -210,9 +208,9 @@ namespace WinUI.Search
 				Close();
 			}
 			else if (sender == btnReference)
-				htResults.HTMLCurrentHTMLText = SearchReferences(text);
+				htResults.HTMLCurrentHTMLText = srch.SearchReferences(text);
 			else if (sender == btnCommentary)
-				htResults.HTMLCurrentHTMLText = SearchCommentaries(text);
+				htResults.HTMLCurrentHTMLText = srch.SearchCommentaries(text);
 			else
 			{
 				// "430" is taken in the testament in view, "H430" in the Hebrew, "G2316" in the Greek.
@@ -225,55 +223,6 @@ namespace WinUI.Search
 				bool ot = m.Groups[1].Value == "" ? Preferences.Instance.LastBookViewed < 39 : m.Groups[1].Value == "H";
 				htResults.HTMLCurrentHTMLText = srch.SingleStrongHtmlComprehensive(ot ? AncientLanguage.OT : AncientLanguage.NT, int.Parse(m.Groups[2].Value));
 			}
-		}
-
-		/// <summary>The entries of the installed references whose name or text holds every word, as links.</summary>
-		private string SearchReferences(string text)
-		{
-			StringBuilder sb = new StringBuilder();
-			foreach (Reference r in ReferenceCollection.Instance)
-				foreach (string id in r.Names)
-					if (Holds(id + " " + Body(r.GetReferenceHTMLByUniqueID(id)), text))
-						sb.AppendFormat("<p><a href=\"{0}\">{1}</a></p>\n", LinkUrl.Make("Reference", r.TLA, -1, -1, -1, id), WebUtility.HtmlEncode(r.Name + ": " + id));
-			return Page("References holding \"" + text + "\"", sb.ToString());
-		}
-
-		/// <summary>The notes of each chapter of the installed commentaries that hold every word.</summary>
-		private string SearchCommentaries(string text)
-		{
-			StringBuilder sb = new StringBuilder();
-			Bible bible = BibleCollection.Instance[Preferences.Instance.LastBibleViewed];
-			foreach (Commentary c in CommentaryCollection.Instance)
-				for (int b = 0; b < bible.Books.Count; b++)
-					for (int ch = 0; ch < bible.Books[b].Chapters.Count; ch++)
-					{
-						string body = Body(c.GetCommentaryHTML(b, ch));
-						if (body != "<p>No notes on this chapter.</p>" && Holds(body, text))
-							sb.AppendFormat("<h2>{0}: {1} {2}</h2>\n{3}", WebUtility.HtmlEncode(c.Name), WebUtility.HtmlEncode(bible.BookNames[b]), ch + 1, body);
-					}
-			return Page("Commentaries holding \"" + text + "\"", sb.ToString());
-		}
-
-		/// <summary>A generated page's body without its title.</summary>
-		private static string Body(string html)
-		{
-			string body = Regex.Match(html, "<body>(.*)</body>", RegexOptions.Singleline).Groups[1].Value;
-			return Regex.Replace(body, "^<a name=\"00\"></a><h2>.*?</h2>\n", "", RegexOptions.Singleline);
-		}
-
-		private static bool Holds(string html, string words)
-		{
-			string text = WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", " "));
-			foreach (string w in words.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
-				if (text.IndexOf(w, StringComparison.OrdinalIgnoreCase) < 0)
-					return false;
-			return true;
-		}
-
-		private static string Page(string title, string body)
-		{
-			return "<html><head><link rel=\"stylesheet\" type=\"text/css\" href=\"" + new Uri(GeneralTools.CSSPath).AbsoluteUri + "\"></head><body><h2>"
-				+ WebUtility.HtmlEncode(title) + "</h2>\n" + (body == "" ? "<p>Nothing found.</p>" : body) + "</body></html>";
 		}
 
 		private void htResults_OnClickLink(object source, OnClickHTMLLinkEventArgs e)
