@@ -322,6 +322,8 @@ namespace WinUI {
 
         private void btnCLose_Click(object sender, System.EventArgs e) {
             Application.Exit();
+            // Application.Exit from this dialog, shown while the main window loads, ends only the dialog's loop (Mono).
+            Environment.Exit(0);
         }
     }
 }

@@ -43,11 +43,18 @@ namespace AxSHDocVw
 			document = new mshtml.HTMLDocument();
 			document.LinkClicked += new EventHandler(document_LinkClicked);
 			TextBox view = document.View;
-			view.Dock = DockStyle.Fill;
 			view.MouseMove += delegate(object s, MouseEventArgs e) { OnMouseMove(e); };
 			view.MouseUp += delegate(object s, MouseEventArgs e) { OnMouseUp(e); };
 			view.MouseLeave += delegate(object s, EventArgs e) { OnMouseLeave(e); };
 			Controls.Add(view);
+		}
+
+		// Bounds, not Dock: Mono's TextBox takes back its last explicitly set height when its handle is made
+		// (a page in a tab shown later), so the height is always set explicitly.
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			document.View.Bounds = ClientRectangle;
 		}
 
 		public AxHost.State OcxState { get { return null; } set { } }

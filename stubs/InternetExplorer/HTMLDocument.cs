@@ -44,7 +44,7 @@ namespace mshtml
 			public string Tag, Href;
 			public int Start, End;
 			public string tagName { get { return Tag; } }
-			public string innerHTML { get { return Doc.html; } set { Doc.SetBody(value); } }
+			public string innerHTML { get { return Doc.html; } set { Doc.Load(value); } }
 			public string outerHTML { get { return Tag == "BODY" ? "<body>" + Doc.html + "</body>" : "<a href=\"" + Href + "\">" + innerText + "</a>"; } }
 			public string innerText { get { return Tag == "BODY" ? Doc.text : Doc.text.Substring(Start, End - Start); } }
 			public object getAttribute(string name, int flags) { return name.ToLower() == "href" ? Href : null; }
@@ -60,6 +60,7 @@ namespace mshtml
 		private List<Element> linkList = new List<Element>();
 		private Dictionary<string, int> anchors = new Dictionary<string, int>();
 		private bool showing;
+		private Point down;
 		private Element bodyElement;
 
 		public readonly TextBox View = new TextBox();
@@ -73,6 +74,7 @@ namespace mshtml
 			View.ScrollBars = ScrollBars.Vertical;
 			View.BackColor = Color.White;
 			View.TextChanged += new EventHandler(View_TextChanged);
+			View.MouseDown += delegate(object s, MouseEventArgs e) { down = e.Location; };
 			View.DoubleClick += new EventHandler(View_DoubleClick);
 		}
 
@@ -175,9 +177,10 @@ namespace mshtml
 			showing = false;
 		}
 
+		// The link under the pointer, not at the start of the word the double-click selects: a link may follow a word.
 		private void View_DoubleClick(object sender, EventArgs e)
 		{
-			Element link = LinkAt(View.SelectionStart);
+			Element link = LinkAt(View.GetCharIndexFromPosition(down));
 			if (link != null) link.click();
 		}
 
@@ -206,7 +209,8 @@ namespace mshtml
 		/// <summary>Runs an editing command on the selection (the editing ones in design mode only).</summary>
 		public bool execCommand(string cmdID, bool showUI, object value)
 		{
-			int s = View.SelectionStart, l = View.SelectionLength;
+			// Mono counts a selection that takes in the last line's end as longer than the text.
+			int s = View.SelectionStart, l = Math.Min(View.SelectionLength, text.Length - View.SelectionStart);
 			switch (cmdID.ToLower())
 			{
 				case "selectall": View.SelectAll(); return true;
@@ -214,12 +218,12 @@ namespace mshtml
 					if (l > 0) Clipboard.SetDataObject(View.SelectedText, true);
 					return true;
 			}
-			if (mode != "On" || l == 0) return false;
+			if (mode != "On" || l <= 0) return false;
 			int hs = starts[s], he = ends[s + l - 1];
 			switch (cmdID.ToLower())
 			{
-				case "bold": return Wrap(hs, he, "<b>", "</b>", s, l);
-				case "italic": return Wrap(hs, he, "<i>", "</i>", s, l);
+				case "bold": return Wrap(hs, he, "<strong>", "</strong>", s, l);
+				case "italic": return Wrap(hs, he, "<em>", "</em>", s, l);
 				case "underline": return Wrap(hs, he, "<u>", "</u>", s, l);
 				case "fontname": return Wrap(hs, he, "<font face=\"" + value + "\">", "</font>", s, l);
 				case "fontsize": return Wrap(hs, he, "<font size=\"" + value + "\">", "</font>", s, l);

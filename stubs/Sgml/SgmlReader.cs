@@ -25,8 +25,10 @@ namespace Sgml
 					html.OptionOutputAsXml = true;
 					html.OptionFixNestedTags = true;
 					html.OptionAutoCloseOnEnd = true;
-					// Character entities become characters, as HtmlAgilityPack would escape their '&'.
-					html.LoadHtml(Regex.Replace(InputStream.ReadToEnd(), @"&(?!(amp|lt|gt|quot|apos);)#?\w+;", m => WebUtility.HtmlDecode(m.Value)));
+					// Character entities become characters, as HtmlAgilityPack would escape their '&'; an end tag of the
+					// empty "br" is dropped, as HtmlAgilityPack would read it as one more "br".
+					string text = Regex.Replace(InputStream.ReadToEnd(), @"</br\s*>", "", RegexOptions.IgnoreCase);
+					html.LoadHtml(Regex.Replace(text, @"&(?!(amp|lt|gt|quot|apos);)#?\w+;", m => WebUtility.HtmlDecode(m.Value)));
 					StringWriter xml = new StringWriter();
 					html.Save(xml);
 					XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore };

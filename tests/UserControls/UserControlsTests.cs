@@ -116,6 +116,44 @@ public class UserControlsTests : IDisposable
 	}
 
 	[Fact]
+	public void APageMadeBehindTheSelectedOneFillsItsTabWhenShown()
+	{
+		using (Form form = new Form())
+		{
+			HTMLTab tab = Tab("<p>One</p>", "One");
+			tab.Dock = DockStyle.Fill;
+			form.Controls.Add(tab);
+			form.Show();
+			tab.HTMLAddTabPage("Two", "Two", HTMLTabPageType.MainPage, null);
+			tab.SelectedIndex = 1;
+			Application.DoEvents();
+			Assert.Equal(tab.HTMLCurrentTabPage.ClientSize, tab.HTMLCurrentTabPage.HTMLControl.Controls[0].Controls[0].Size);
+		}
+	}
+
+	[Fact]
+	public void DoubleClickOnALinkRightAfterAWordFollowsThatLink()
+	{
+		using (Form form = new Form())
+		{
+			HTMLTab tab = Tab(BibleCollection.Instance[0].Books[0].Chapters[0].GetChapterHTML(), "KJV");
+			tab.Dock = DockStyle.Fill;
+			form.Controls.Add(tab);
+			form.Show();
+			List<OnClickHTMLLinkEventArgs> clicked = new List<OnClickHTMLLinkEventArgs>();
+			tab.OnClickLink += (s, e) => clicked.Add(e);
+			TextBox view = (TextBox)tab.HTMLCurrentTabPage.HTMLControl.Controls[0].Controls[0];
+			int word = view.Text.IndexOf("beginningH7225");
+			System.Drawing.Point p = view.GetPositionFromCharIndex(word + 11);
+			BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
+			typeof(Control).GetMethod("OnMouseDown", inner).Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 2, p.X + 1, p.Y + 2, 0) });
+			view.Select(word, 14);
+			typeof(Control).GetMethod("OnDoubleClick", inner).Invoke(view, new object[] { EventArgs.Empty });
+			Assert.Equal("7225", clicked.Single().UniqueID);
+		}
+	}
+
+	[Fact]
 	public void ChoosingAChapterInTheBibleTreeMakesItTheOneViewed()
 	{
 		BibleTree tree = new BibleTree(0, 0, 0);

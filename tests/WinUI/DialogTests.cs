@@ -62,16 +62,23 @@ namespace Tests.WinUITests
 		[Fact]
 		public void NoteIsSavedAndShownAgain()
 		{
-			App.Command("View_Notes");
-			frmNotes notes = App.Wait<frmNotes>();
+			Func<frmNotes> open = () => { App.Command("View_Notes"); return App.Wait<frmNotes>(); };
+			Action<frmNotes> save = f => { Press(f, "btnSave"); App.Until(() => f.IsDisposed, "the result"); };
+			frmNotes notes = open();
 			string note = "My note " + Guid.NewGuid().ToString("N");
 			App.Do(() => App.Find<TextBox>(notes, t => true).Text = note);
-			Press(notes, "btnSave");
-			App.Until(() => notes.IsDisposed, "the result");
-			App.Command("View_Notes");
-			notes = App.Wait<frmNotes>();
-			Assert.Equal(note, App.Do(() => App.Find<TextBox>(notes, t => true).Text).Trim());
-			App.Do(() => notes.Close());
+			save(notes);
+			notes = open();
+			TextBox view = App.Find<TextBox>(notes, t => true);
+			Assert.Equal(note, App.Do(() => view.Text).Trim());
+			App.Do(() => view.Select(view.Text.IndexOf("note"), 4));
+			Press(notes, "btnBold");
+			save(notes);
+			string file = Path.Combine(Config.UserDataPath, "Notes", notes.BookID + "-" + notes.ChapterID + ".xml");
+			string saved = File.ReadAllText(file);
+			Assert.Contains("<strong>note</strong>", saved);
+			save(open());
+			Assert.Equal(saved, File.ReadAllText(file));
 		}
 
 		[Fact]

@@ -83,6 +83,9 @@ namespace Tests.WinUITests
 			App.Command("Tools_Compare");
 			Assert.Contains("In the beginning was the Word, and the Word was with God, and the Word was God.", Text("thMain"));
 			Assert.Contains("WEB", Text("thMain"));
+			App.Do(() => { App.Field<ComboBox>("cboCompareBibleFrom").SelectedIndex = 1; App.Field<ComboBox>("cboCompareBibleTo").SelectedIndex = 0; });
+			Assert.Contains("<th>WEB</th><th>KJV</th>", Html("thMain"));
+			App.Do(() => { App.Field<ComboBox>("cboCompareBibleFrom").SelectedIndex = 0; App.Field<ComboBox>("cboCompareBibleTo").SelectedIndex = 1; });
 			App.Command("Tools_Compare");
 			Assert.False(pref.BibleCompareModeON);
 			Assert.DoesNotContain("WEB", Text("thMain"));
@@ -191,6 +194,7 @@ namespace Tests.WinUITests
 			}));
 			App.Until(() => File.Exists(file), "the exported file");
 			Assert.Contains("In the beginning", File.ReadAllText(file));
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(file), "<body"));
 		}
 
 		[Fact]

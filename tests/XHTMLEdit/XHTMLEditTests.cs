@@ -57,7 +57,17 @@ namespace Tests.XHTMLEditTests
 			editor.SetFont("Arial");
 			SelectText(editor, "Second");
 			editor.UnorderedList();
-			Assert.Equal("<body><div><p><font face=\"Arial\">Hello</font> big <b>World</b></p><div><ul><li>Second</li></ul> line</div></div></body>", editor.BodyXml);
+			Assert.Equal("<body><div><p><font face=\"Arial\">Hello</font> big <strong>World</strong></p><div><ul><li>Second</li></ul> line</div></div></body>", editor.BodyXml);
+		}
+
+		[Fact]
+		public void TheLastWordWithItsLineEndCanBeFormatted()
+		{
+			XHTMLEditControl editor = Editor("<p>Hello big World</p>");
+			TextBox view = (TextBox)editor.Controls[0].Controls[0];
+			view.Select(view.Text.IndexOf("World"), 6);
+			editor.Italics();
+			Assert.Equal("<body><p>Hello big <em>World</em></p></body>", editor.BodyXml);
 		}
 
 		[Fact]

@@ -64,7 +64,8 @@ namespace Core.Common
 		/// <summary>Writes the style sheet with the preferred font size.</summary>
 		public static void CreateCSS()
 		{
-			string[] colours = { "#ffff66", "#99ff99", "#99ffff", "#ffaacc", "#ffcc66", "#ccaaff", "#aaccff", "#dddddd", "#ff9999", "#cccc66" };
+			// Yellow, Green, Cyan, Magenta, Orange, Pink, Lavender, Grey, Light Green, Light Orange, as the highlight menu names them.
+			string[] colours = { "#ffff66", "#88ee88", "#99ffff", "#ff88ff", "#ffaa44", "#ffb6c1", "#ccbbff", "#dddddd", "#ccffcc", "#ffdda0" };
 			StringBuilder css = new StringBuilder();
 			css.AppendFormat("body{{font-family:Verdana,Arial,sans-serif;font-size:{0}pt}}\n", Preferences.Instance.FontSize);
 			css.Append("h2{font-size:1.3em} h3{font-size:1.1em;margin-bottom:0} .n{color:#800000;font-weight:bold} .s{font-size:.7em;vertical-align:super}\n");

@@ -114,6 +114,10 @@ namespace Core.Objects
 		public string GetChapterHTML()
 		{
 			Preferences p = Preferences.Instance;
+			// In compare mode the first column is the From Bible's.
+			BibleCollection bibles = BibleCollection.Instance;
+			if (p.BibleCompareModeON && p.BibleCompareMainBibleID != bible.BibleID && p.BibleCompareMainBibleID < bibles.Count)
+				return bibles[p.BibleCompareMainBibleID].Books[book].Chapters[chapter].GetChapterHTML();
 			string key = String.Join(",", BibleCollection.Generation, p.BibleCompareModeON, p.BibleCompareMainToBibleID, p.ShowReferenceLinksUnderVerses, p.ChapterDisplayType);
 			if (page == null || key != pageKey)
 			{

@@ -71,10 +71,10 @@ namespace Core.UserControls
 			set { if (value != null) SelectedTab = value; }
 		}
 
-		/// <summary>The current page's HTML; setting it shows the new page at once.</summary>
+		/// <summary>The current page's body HTML; setting it shows the new page (a whole page) at once.</summary>
 		public string HTMLCurrentHTMLText
 		{
-			get { return HTMLCurrentTabPage == null ? "" : HTMLCurrentTabPage.HTML; }
+			get { return HTMLCurrentTabPage == null ? "" : HTMLCurrentTabPage.HTMLControl.BodyHTML; }
 			set { if (HTMLCurrentTabPage != null) GeneralTools.CreateHTMLFileAndNavigateToIt(HTMLCurrentTabPage.HTMLControl, value, ""); }
 		}
 

@@ -143,14 +143,10 @@ namespace WinUI.Notes
 			Text = "Notes on " + BibleCollection.Instance[Preferences.Instance.LastBibleViewed].BookNames[BookID] + " " + (ChapterID + 1);
 			if (File.Exists(NotePath))
 			{
-				// The editor takes one element: the saved body's only element, or its content in a div.
+				// The saved body, as BodyXml gave it.
 				XmlDocument note = new XmlDocument();
 				note.Load(NotePath);
-				XmlElement body = note.DocumentElement;
-				if (body.ChildNodes.Count == 1 && body.FirstChild is XmlElement)
-					xhtmlEdit.BodyXml = body.FirstChild.OuterXml;
-				else
-					xhtmlEdit.BodyXml = "<div>" + body.InnerXml + "</div>";
+				xhtmlEdit.BodyXml = note.DocumentElement.OuterXml;
 			}
 		}
 

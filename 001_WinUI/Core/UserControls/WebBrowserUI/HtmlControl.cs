@@ -44,6 +44,9 @@ namespace Core.UserControls.WebBrowserUI
 
 		public string PlainText { get { return Document.body.innerText; } }
 
+		/// <summary>The HTML of the page's body, as the browser's document gives it.</summary>
+		public string BodyHTML { get { return Document.body.innerHTML; } }
+
 		/// <summary>Shows the file at url; a "#anchor" at its end scrolls to that anchor.</summary>
 		public void Navigate(string url)
 		{
