@@ -119,7 +119,7 @@ namespace mshtml
 					string name = m.Groups[3].Value.ToLower();
 					bool closing = m.Groups[2].Value == "/";
 					if (Blocks.Contains("|" + name + "|") && (name == "br" || (sb.Length > 0 && sb[sb.Length - 1] != '\n')))
-						Add(sb, Environment.NewLine, m.Index, m.Index);
+						Add(sb, Environment.NewLine, m.Index, name == "br" ? m.Index + m.Length : m.Index);
 					if (name == "td" && closing) Add(sb, "\t", m.Index, m.Index);
 					if (name != "a") continue;
 					if (closing && open != null)

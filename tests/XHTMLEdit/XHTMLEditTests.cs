@@ -71,6 +71,19 @@ namespace Tests.XHTMLEditTests
 		}
 
 		[Fact]
+		public void TextTypedAfterALineEndAtTheEndComesAfterIt()
+		{
+			XHTMLEditControl editor = new XHTMLEditControl();
+			TextBox view = (TextBox)editor.Controls[0].Controls[0];
+			foreach (string typed in new[] { "alpha", "\n", "beta" })
+			{
+				view.Select(view.Text.Length, 0);
+				view.SelectedText = typed;
+			}
+			Assert.Equal("<body><p>\u00a0</p>alpha<br/>beta</body>", editor.BodyXml);
+		}
+
+		[Fact]
 		public void SetFontSizeTakesOneToSeven()
 		{
 			XHTMLEditControl editor = Editor("<p>Big text</p>");
