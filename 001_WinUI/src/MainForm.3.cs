@@ -39,12 +39,12 @@ namespace WinUI
 				GeneralTools.InternetRun("http://evbelix.com/default.aspx?UC=JET");
 			}
 
-			// Application.Exit does not return from Main, so execution continues into the
-			// collection loads below even when files are missing.
+			// Application.Exit does not end Main, so Main returns here when files are missing.
 			if(GeneralTools.HasDatabases()==false)
 			{
 				MessageBox.Show("There are missing folder(s) or files. Please re-install the downloaded or CD version (http://evbelix.com).", "Missing Files", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Application.Exit();
+				return;
 			}
 			
 			// Touching the singletons here loads the bible, reference and commentary data before
@@ -237,7 +237,7 @@ namespace WinUI
 				// Set the Interlinear Page Position
 					this.thRef.SelectedIndex = pref.LastREFViewed;
 				// Load records for that chapter
-				thRef.HTMLCurrentHTMLText = refCol[thRef.SelectedIndex].GetReferenceHTML(bookLast, chapterLast);
+				thRef.HTMLCurrentHTMLText = refCol[thRef.SelectedIndex].GetReferenceHTML(pref.LastBookViewed, pref.LastChapterViewed);
 
 				// Load the reference control
 				cboRefControl = (UIComboBox)this.cboRef.Control;
@@ -263,7 +263,7 @@ namespace WinUI
 				// Set the Commentary Page Position
 					this.thCom.SelectedIndex = pref.LastCOMViewed;
 				// Load records for that chapter
-				thCom.HTMLCurrentHTMLText = comCol[thCom.SelectedIndex].GetCommentaryHTML(bookLast, chapterLast);
+				thCom.HTMLCurrentHTMLText = comCol[thCom.SelectedIndex].GetCommentaryHTML(pref.LastBookViewed, pref.LastChapterViewed);
 
 				// Load Search control
 				cboSearchControl = (UIComboBox)cboSearch.Control;
@@ -487,6 +487,7 @@ namespace WinUI
 					if(DateTime.Now.Year>=2006 && Preferences.Instance.AppFlavour==ApplicationFlavour.BibleProStore && GeneralTools.DoneOnce("Just Send")==false)
 					{
 						GeneralTools.InternetRun("http://www.evbelix.com/default.aspx?UC=EmailUpdates");
+						doneOnce = true;
 					}
 				}
 			}

@@ -456,9 +456,8 @@ namespace WinUI
                         }
                         catch (System.IO.IOException)
                         {
-                            // After this message the copy below is still attempted. If the disc is
-                            // still missing, the second catch reports it again.
                             System.Windows.Forms.MessageBox.Show("Please insert your Bible CD then try again.", "Insert CD", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
                         }
 
                         this.Cursor = System.Windows.Forms.Cursors.AppStarting;
@@ -475,6 +474,7 @@ namespace WinUI
                                     System.IO.File.Copy(_file, destfile, true);
                                 }
                             }
+                            System.Windows.Forms.MessageBox.Show("Complete", "Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         catch (System.IO.IOException)
                         {
@@ -485,10 +485,8 @@ namespace WinUI
                             System.Windows.Forms.MessageBox.Show("The Maps folder on your PC has locked files. Please delete all the files in the maps folder and try again.", "Locked folder", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
 
-                        // "Complete" is shown and the cursor is reset even when a catch above
-                        // reported an error. Neither step runs if an exception other than those
-                        // two escapes.
-                        System.Windows.Forms.MessageBox.Show("Complete", "Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        // The cursor is reset even when a catch above reported an error. It is
+                        // not reset if an exception other than those two escapes.
                         this.Cursor = System.Windows.Forms.Cursors.Arrow;
                         break;
 
@@ -693,6 +691,7 @@ namespace WinUI
                 Process findWindowProcess = new System.Diagnostics.Process();
                 findWindowProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(data_BookReader);
                 findWindowProcess.Start();
+                findWindowProcess.Dispose();
             }
             else
             {

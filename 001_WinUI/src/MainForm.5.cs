@@ -781,12 +781,13 @@ namespace WinUI
 
                 UpdateSearch(cboSearchControl.Text.Trim(), html);
 
-                cboSearchControl.Focus();
                 cboSearchControl.Enabled = true;
+                cboSearchControl.Focus();
             }
             finally
             {
                 Search_Simple1.Enabled = Janus.Windows.UI.InheritableBoolean.True;
+                cboSearchControl.Enabled = true;
             }
         }
 
@@ -834,7 +835,7 @@ namespace WinUI
                 }
                 thSearch.DisableEvents = false;
             }
-            catch { }
+            catch { thSearch.DisableEvents = false; }
         }
 
         #endregion

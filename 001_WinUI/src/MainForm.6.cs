@@ -161,6 +161,7 @@ namespace WinUI
 						"Compare Not Allowed", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					pref.BibleCompareModeON = false;
 					pref.ShowReferenceLinksUnderVerses = false;
+					pref.ChapterDisplayType = Core.Common.ChapterDisplayType.OneVersePerRow;
 					currentBible.Books[this.pref.LastBookViewed].Chapters[this.pref.LastChapterViewed].Clear(); //force re-read 
 					UpdateBibleComRefWithNavigationChange();
 					return;
@@ -290,10 +291,10 @@ namespace WinUI
 				this.Height = int.Parse(Core.Common.Preferences.Instance.MainFormTopLeftWidthHeight.Split(',')[3]);
 			}
 
+			Stream st = null;
 			try
 			{
 				FileInfo fi = new FileInfo(Core.Common.Config.MyMainFormPrefPath);
-				Stream st = null;
 				// With no layout file, the default panel layout stays. Load errors are ignored.
 				if (fi.Exists)
 				{
@@ -304,7 +305,7 @@ namespace WinUI
 					st = null;
 				}
 			}
-			catch { }
+			catch { if (st != null) st.Close(); }
 		}
 
 		private void SaveFormLayoutStructure()
@@ -383,13 +384,16 @@ namespace WinUI
 				Bitmap BmpScreenshot = new Bitmap(System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Width,
 				System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Height, desktopGr);
 				Graphics memoryGr = Graphics.FromImage(BmpScreenshot);
-				dc1 = desktopGr.GetHdc();
+				IntPtr dc3 = desktopGr.GetHdc();
 				IntPtr dc2 = memoryGr.GetHdc();
-				BitBlt(dc2, 0, 0, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Width, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Height, dc1, 0, 0, 13369376);
+				BitBlt(dc2, 0, 0, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Width, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Height, dc3, 0, 0, 13369376);
 				// Both handles are released before Save, as a Graphics object cannot be used while
 				// its HDC is held.
-				desktopGr.ReleaseHdc(dc1);
+				desktopGr.ReleaseHdc(dc3);
 				memoryGr.ReleaseHdc(dc2);
+				memoryGr.Dispose();
+				desktopGr.Dispose();
+				DeleteDC(dc1);
 				string s = "c:\\ErrorScreenShot.jpg";
 				try
 				{
@@ -399,6 +403,7 @@ namespace WinUI
 				}
 				catch { }
 				BmpScreenshot.Save(s, System.Drawing.Imaging.ImageFormat.Jpeg);
+				BmpScreenshot.Dispose();
 				return s;
 			}
 			catch { }

@@ -583,6 +583,8 @@ namespace WinUI
         /// </summary>
         [System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "CreateDC")]
         static extern System.IntPtr CreateDC(String lpszDriver, String lpszDevice, String lpszOutput, System.IntPtr lpInitData);
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        static extern bool DeleteDC(System.IntPtr hdc);
         private UIContextMenu ctxRefMenu;
         private UIContextMenu ctxMainMenu;
         private UIContextMenu ctxComMenu;

@@ -186,7 +186,7 @@ namespace XHTMLEdit
 				if(e.InnerException != null)
 					message = e.InnerException.Message;
 
-				return "<error method=\"ConvertToXml()\">" + message + "</error>";
+				return "<error method=\"ConvertToXml()\">" + System.Security.SecurityElement.Escape(message) + "</error>";
 			}
 		}
 
@@ -304,9 +304,9 @@ namespace XHTMLEdit
 
 		private void axBrowser_ProgressChange(object sender, AxSHDocVw.DWebBrowserEvents2_ProgressChangeEvent e)
 		{
-			// Runs when progress reaches its maximum, which can happen more than once and resets
-			// the body each time.
-			if (e.progress == e.progressMax)
+			// Runs when progress first reaches its maximum; later loads (an inserted image) keep
+			// the body.
+			if (e.progress == e.progressMax && doc == null)
 			    this.InitializeEditor();	
 		}
 		

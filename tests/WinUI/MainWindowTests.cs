@@ -108,12 +108,18 @@ namespace Tests.WinUITests
 		[Fact]
 		public void ASelectionIsHighlightedInTheChosenColourAndCleared()
 		{
+			pref.ChapterDisplayType = ChapterDisplayType.SingleLineText;
 			GoTo(18, 22);
-			App.Do(() =>
+			Action select = () =>
 			{
 				TextBox view = (TextBox)Pane("thMain").HTMLCurrentTabPage.HTMLControl.Controls[0].Controls[0];
 				view.Select(view.Text.IndexOf("he leadeth me"), 13);
-			});
+			};
+			App.Do(select);
+			App.Command("Highlight");
+			Assert.Contains("Click OK to switch to that mode", App.Answer("OK"));
+			Assert.Equal(ChapterDisplayType.OneVersePerRow, pref.ChapterDisplayType);
+			App.Do(select);
 			App.Command("Highlight3Color");
 			App.Command("Highlight");
 			Assert.Contains("class=\"h3\"", Html("thMain"));
@@ -265,6 +271,38 @@ namespace Tests.WinUITests
 			Assert.Equal(820, App.Do(() => App.Form.Width));
 			Assert.Equal(width, App.Do(() => App.Field<Janus.Windows.UI.Dock.UIPanelGroup>("pgNavigate").Width));
 			App.Stop();
+		}
+
+		[Fact]
+		public void ASavedChapterThatIsNotThereStartsEveryPaneAtGenesisOne()
+		{
+			Preferences.Instance.LastBookViewed = 42;
+			Preferences.Instance.LastChapterViewed = 99;
+			App.Start();
+			Assert.StartsWith("Genesis 1 ", App.Form.Text);
+			Assert.Contains("Genesis 1", App.Do(() => App.Field<HTMLTab>("thRef").HTMLCurrentPlainText));
+			Assert.Contains("Genesis 1", App.Do(() => App.Field<HTMLTab>("thCom").HTMLCurrentPlainText));
+			App.Stop();
+		}
+
+		[Fact]
+		public void MissingDataFilesEndTheProgramAfterTheMessage()
+		{
+			TestSetup.Init();
+			string stories = Path.Combine(Config.CommonAppDataPath, "Stories.bix");
+			File.Move(stories, stories + ".moved");
+			try
+			{
+				System.Threading.Thread main = new System.Threading.Thread(() => typeof(WinUI.MainForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+				main.SetApartmentState(System.Threading.ApartmentState.STA);
+				main.Start();
+				Assert.Contains("missing folder(s) or files", App.Answer("OK"));
+				Assert.True(main.Join(10000));
+			}
+			finally
+			{
+				File.Move(stories + ".moved", stories);
+			}
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.XPath;
@@ -58,6 +59,13 @@ namespace Tests.XHTMLEditTests
 			SelectText(editor, "Second");
 			editor.UnorderedList();
 			Assert.Equal("<body><div><p><font face=\"Arial\">Hello</font> big <strong>World</strong></p><div><ul><li>Second</li></ul> line</div></div></body>", editor.BodyXml);
+
+			// A later load in the page (an inserted image) completes its progress again: the edits stay.
+			string edited = editor.BodyXml;
+			AxSHDocVw.AxWebBrowser browser = (AxSHDocVw.AxWebBrowser)editor.Controls[0];
+			((Delegate)typeof(AxSHDocVw.AxWebBrowser).GetField("ProgressChange", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser))
+				.DynamicInvoke(browser, new AxSHDocVw.DWebBrowserEvents2_ProgressChangeEvent(100, 100));
+			Assert.Equal(edited, editor.BodyXml);
 		}
 
 		[Fact]

@@ -481,7 +481,7 @@ namespace WinUI.Stories
 					// These names must match the embedded resource names. A wrong name gives a
 					// null stream, Image.FromStream then throws, and the catch below handles it.
 					System.IO.Stream reader = assembly.GetManifestResourceStream(HasRecord);
-                    Page.Image = Image.FromStream(reader);
+                    Page.Image = new Bitmap(Image.FromStream(reader));
 					reader.Close();
 					
 				}
