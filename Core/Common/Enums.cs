@@ -8,7 +8,7 @@ namespace Core.Common
 	/// <summary>The HTML export saves a file, so ToClipboard is HTML.</summary>
 	public enum TextDestinationType { Word, PDF, HTML, ToWord = Word, ToPDF = PDF, ToClipboard = HTML }
 
-	public enum IsInstalledType { Interfaith, SpurgeonsMorningAndEveryReading }
+	public enum IsInstalledType { Interfaith, SpurgeonsMorningAndEveningReading }
 
 	/// <summary>One verse per row, or the chapter as one paragraph.</summary>
 	public enum ChapterDisplayType { OneVersePerRow, SingleLineText }

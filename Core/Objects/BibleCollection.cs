@@ -21,7 +21,7 @@ namespace Core.Objects
 			get { return instance ?? (instance = new BibleCollection()); }
 		}
 
-		/// <summary>Counted up by ClearCashe: chapter pages made before are stale.</summary>
+		/// <summary>Counted up by ClearCache: chapter pages made before are stale.</summary>
 		internal static int Generation { get; private set; }
 
 		BibleCollection()
@@ -46,7 +46,7 @@ namespace Core.Objects
 		}
 
 		/// <summary>Drops every cached chapter page.</summary>
-		public static void ClearCashe()
+		public static void ClearCache()
 		{
 			Generation++;
 		}

@@ -19,7 +19,7 @@ namespace Core.UserControls
 			Dock = DockStyle.Fill;
 			HideSelection = false;
 			Bible = bible;
-			ClearandRefreshStructureForPreferenceChange();
+			ClearAndRefreshStructureForPreferenceChange();
 			ForceBookChapter(book, chapter);
 		}
 
@@ -72,7 +72,7 @@ namespace Core.UserControls
 			ForceBookChapter(Preferences.Instance.LastBookViewed, Preferences.Instance.LastChapterViewed);
 		}
 
-		public void ClearandRefreshStructureForPreferenceChange()
+		public void ClearAndRefreshStructureForPreferenceChange()
 		{
 			ShowPlusMinus = ShowRootLines = Preferences.Instance.ShowPlusMinusInTreeviews;
 			ShowLines = false;
@@ -105,7 +105,7 @@ namespace Core.UserControls
 		{
 			Dock = DockStyle.Fill;
 			HideSelection = false;
-			ClearandRefreshStructureForPreferenceChange();
+			ClearAndRefreshStructureForPreferenceChange();
 		}
 
 		/// <summary>Adds the chapter viewed at the top (moving it there when listed already).</summary>
@@ -130,7 +130,7 @@ namespace Core.UserControls
 			adding = false;
 		}
 
-		public void ClearandRefreshStructureForPreferenceChange()
+		public void ClearAndRefreshStructureForPreferenceChange()
 		{
 			ShowPlusMinus = ShowRootLines = Preferences.Instance.ShowPlusMinusInTreeviews;
 			ShowLines = false;

@@ -90,7 +90,7 @@ namespace WinUI
                         pref.ShowReferenceLinksUnderVerses = !Preferences.Instance.ShowReferenceLinksUnderVerses;
                         // Cached chapter HTML is built with the old link setting, so the cache is
                         // cleared before the chapter is rebuilt below.
-                        BibleCollection.ClearCashe();
+                        BibleCollection.ClearCache();
                         try
                         {
                             // A negative book or chapter index is clamped to 0, so the first book
@@ -173,7 +173,7 @@ namespace WinUI
                         }
                         // The cache is cleared so that chapters are regenerated with or without
                         // the comparison before the panes refresh.
-                        BibleCollection.ClearCashe();
+                        BibleCollection.ClearCache();
                         UpdateBibleComRefWithNavigationChange();
                         break;
 

@@ -697,7 +697,7 @@ namespace WinUI
             // and fonts reach every pane.
             Core.Common.GeneralTools.RefreshCSS();
 
-            BibleCollection.ClearCashe();
+            BibleCollection.ClearCache();
 
             thMain.HTMLClearCSS();
             thRef.HTMLClearCSS();
@@ -723,8 +723,8 @@ namespace WinUI
 
             FillSearchHistoryTabs();
 
-            tvNavigate.ClearandRefreshStructureForPreferenceChange();
-            tvHistory.ClearandRefreshStructureForPreferenceChange();
+            tvNavigate.ClearAndRefreshStructureForPreferenceChange();
+            tvHistory.ClearAndRefreshStructureForPreferenceChange();
 
             //update all fonts.
             UpdateBibleComRefWithNavigationChange();

@@ -117,7 +117,7 @@ namespace WinUI
 		{
 			// Without the reading installed, the user is offered the add-from-CD dialog and
 			// navigation stops.
-			if (!Core.Common.GeneralTools.IsInstalled(Core.Common.IsInstalledType.SpurgeonsMorningAndEveryReading))
+			if (!Core.Common.GeneralTools.IsInstalled(Core.Common.IsInstalledType.SpurgeonsMorningAndEveningReading))
 			{
 				MessageBox.Show(this, "Spurgeon's Morning And Eve Reading (MornEve.bix) is not installed.\n\nClick OK to add it from your CD.",
 												"Not Installed", MessageBoxButtons.OK, MessageBoxIcon.Information);

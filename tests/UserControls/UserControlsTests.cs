@@ -62,7 +62,7 @@ public class UserControlsTests : IDisposable
 	public void FollowedLinksReachOnClickLinkWithTheirFields()
 	{
 		pref.ShowReferenceLinksUnderVerses = true;
-		BibleCollection.ClearCashe();
+		BibleCollection.ClearCache();
 		List<OnClickHTMLLinkEventArgs> clicked = FollowLinks(Tab(BibleCollection.Instance[0].Books[42].Chapters[0].GetChapterHTML(), "KJV"));
 		OnClickHTMLLinkEventArgs strongs = clicked.First(e => e.UniqueID == "2316");
 		Assert.Equal(new object[] { HTMLTabPageType.Reference, "STR" }, new object[] { strongs.HTMLTabPageType, strongs.TLA });
