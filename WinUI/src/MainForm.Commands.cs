@@ -79,9 +79,8 @@ namespace WinUI
                         break;
 
                     case "EDIT_COPY_RANGE":
-                        WinUI.CopyVerses.frmCopyVerses fcv_;
-                        fcv_ = new WinUI.CopyVerses.frmCopyVerses();
-                        fcv_.Show();
+                        WinUI.CopyVerses.frmCopyVerses fcv = new WinUI.CopyVerses.frmCopyVerses();
+                        fcv.Show();
                         break;
 
                     case "VIEW_LINKS":
@@ -112,18 +111,16 @@ namespace WinUI
                         break;
 
                     case "VIEW_NOTES":
-                        WinUI.Notes.frmNotes frmN_;
-                        frmN_ = new WinUI.Notes.frmNotes();
+                        WinUI.Notes.frmNotes frmN = new WinUI.Notes.frmNotes();
                         // The notes form opens on the book and chapter that were last viewed.
-                        frmN_.BookID = pref.LastBookViewed;
-                        frmN_.ChapterID = pref.LastChapterViewed;
-                        frmN_.FormMain = this;
-                        frmN_.Show();
+                        frmN.BookID = pref.LastBookViewed;
+                        frmN.ChapterID = pref.LastChapterViewed;
+                        frmN.FormMain = this;
+                        frmN.Show();
                         break;
 
                     case "TOOLS_SEARCH":
-                        WinUI.Search.frmSearch fs;
-                        fs = new WinUI.Search.frmSearch();
+                        WinUI.Search.frmSearch fs = new WinUI.Search.frmSearch();
                         fs.FormMain = this;
                         fs.Show();
                         break;
@@ -133,22 +130,20 @@ namespace WinUI
                         // index in pref.LastBookViewed: index 0 gives "GEN" and index 65 gives
                         // "REV". There are 66 entries. A book index outside 0 to 65 throws
                         // IndexOutOfRangeException, and this handler does not catch that.
-                        string[] Book_ListenArr = "GEN,EXOD,LEV,NUM,DEUT,JOSH,JUDG,RUTH,1SAM,2SAM,1KGS,2KGS,1CHRON,2CHRON,EZRA,NEH,ESTH,JOB,PS,PROV,ECC,SONG,ISA,JER,LAM,EZEK,DAN,HOSE,JOEL,AMOS,OBAD,JONAH,MICAH,NAHUM,HAB,ZEPH,HAG,ZECH,MAL,MATT,MARK,LUKE,JOHN,ACTS,ROM,1COR,2COR,GAL,EPH,PHIL,COL,1THES,2THES,1TIM,2TIM,TIT,PHILEM,HEB,JAS,1PET,2PET,1JOHN,2JOHN,3JOHN,JUDE,REV".Split(',');
+                        string[] listenBookCodes = "GEN,EXOD,LEV,NUM,DEUT,JOSH,JUDG,RUTH,1SAM,2SAM,1KGS,2KGS,1CHRON,2CHRON,EZRA,NEH,ESTH,JOB,PS,PROV,ECC,SONG,ISA,JER,LAM,EZEK,DAN,HOSE,JOEL,AMOS,OBAD,JONAH,MICAH,NAHUM,HAB,ZEPH,HAG,ZECH,MAL,MATT,MARK,LUKE,JOHN,ACTS,ROM,1COR,2COR,GAL,EPH,PHIL,COL,1THES,2THES,1TIM,2TIM,TIT,PHILEM,HEB,JAS,1PET,2PET,1JOHN,2JOHN,3JOHN,JUDE,REV".Split(',');
                         // The chapter index is zero-based and the passage needs a one-based
                         // number, so 1 is added. For example, book 0 with chapter index 2 produces
                         // "GEN+3".
-                        GeneralTools.InternetRun(string.Format("{0}{1}+{2}", "http://bible.gospelcom.net/bgaudio/english/KJV/Paul%20Mims/RA/hurl?passage=", Book_ListenArr[pref.LastBookViewed], pref.LastChapterViewed + 1));
+                        GeneralTools.InternetRun(string.Format("{0}{1}+{2}", "http://bible.gospelcom.net/bgaudio/english/KJV/Paul%20Mims/RA/hurl?passage=", listenBookCodes[pref.LastBookViewed], pref.LastChapterViewed + 1));
                         break;
 
                     case "TOOLS_MAPS":
-                        WinUI.Maps.frmMaps fm;
-                        fm = new WinUI.Maps.frmMaps();
+                        WinUI.Maps.frmMaps fm = new WinUI.Maps.frmMaps();
                         fm.Show();
                         break;
 
                     case "TOOLS_GOSPEL":
-                        WinUI.Stories.frmStories fSto;
-                        fSto = new WinUI.Stories.frmStories();
+                        WinUI.Stories.frmStories fSto = new WinUI.Stories.frmStories();
                         fSto.Show();
                         break;
 
@@ -248,12 +243,11 @@ namespace WinUI
                     case "HIGHLIGHTCLEAR":
                         try
                         {
-                            Bible b1;
                             // The Bible is taken from the selected tab, not from
                             // pref.LastBibleViewed. Errors are ignored, and the panes refresh even
                             // if nothing was cleared.
-                            b1 = bibleCol[thMain.SelectedIndex];
-                            b1.Books[pref.LastBookViewed].Chapters[pref.LastChapterViewed].ClearHighlight();
+                            Bible selectedBible = bibleCol[thMain.SelectedIndex];
+                            selectedBible.Books[pref.LastBookViewed].Chapters[pref.LastChapterViewed].ClearHighlight();
                         }
                         catch
                         {
@@ -282,8 +276,7 @@ namespace WinUI
                         // Otherwise the command does nothing and shows no message.
                         if (GeneralTools.IsInstalled(IsInstalledType.Interfaith))
                         {
-                            InterFaithCore.frmInterfaith inter;
-                            inter = new InterFaithCore.frmInterfaith();
+                            InterFaithCore.frmInterfaith inter = new InterFaithCore.frmInterfaith();
                             inter.WindowState = FormWindowState.Maximized;
                             inter.Show();
                         }
@@ -308,8 +301,7 @@ namespace WinUI
                         break;
 
                     case "TOOLS_OPTIONS":
-                        WinUI.Options.frmOptions fo;
-                        fo = new WinUI.Options.frmOptions();
+                        WinUI.Options.frmOptions fo = new WinUI.Options.frmOptions();
                         fo.ParentFormToControl = this;
                         // The options form is modal, so any changes it applies through
                         // ParentFormToControl are finished before this case returns.
@@ -401,8 +393,7 @@ namespace WinUI
                         break;
 
                     case "ADDBOOKS_ADDBIBLES":
-                        WinUI.AddFromCD.frmAddFromCD faf;
-                        faf = new WinUI.AddFromCD.frmAddFromCD();
+                        WinUI.AddFromCD.frmAddFromCD faf = new WinUI.AddFromCD.frmAddFromCD();
                         faf.Show();
                         break;
 
@@ -411,17 +402,14 @@ namespace WinUI
                         break;
 
                     case "ADDBOOKS_MAPS":
-                        string CDBase;
-                        CDBase = "";
+                        string CDBase = "";
                         try
                         {
-                            ManagementObjectSearcher ms;
                             // Win32_LogicalDisk reports DriveType 5 for compact-disc drives. The
                             // loop checks the type again and keeps only the first such drive's
                             // root, for example "E:".
-                            ms = new ManagementObjectSearcher("SELECT * From Win32_LogicalDisk  where DriveType=5");
-                            ManagementObjectCollection drives;
-                            drives = ms.Get();
+                            ManagementObjectSearcher ms = new ManagementObjectSearcher("SELECT * From Win32_LogicalDisk  where DriveType=5");
+                            ManagementObjectCollection drives = ms.Get();
                             foreach (ManagementObject drive in drives)
                             {
                                 if (int.Parse(drive["DriveType"].ToString()) == 5)
@@ -495,14 +483,12 @@ namespace WinUI
                         break;
 
                     case "HELP_ABOUT":
-                        WinUI.Help.frmAbout about;
-                        about = new WinUI.Help.frmAbout();
+                        WinUI.Help.frmAbout about = new WinUI.Help.frmAbout();
                         about.ShowDialog();
                         break;
 
                     case "HELP_REPORT":
-                        string screenjpg;
-                        screenjpg = ScreenToJPG();
+                        string screenjpg = ScreenToJPG();
                         // The screenshot path is used as both the message text and the dialog
                         // caption.
                         System.Windows.Forms.MessageBox.Show("A picture of your screen has been taken and saved as " + screenjpg + "\nPlease send this as well as the following message", screenjpg, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -512,11 +498,9 @@ namespace WinUI
                         break;
 
                     case "HELP_SCREENJPG":
-                        string screenjpg2;
-                        screenjpg2 = ScreenToJPG();
                         // The saved screenshot path is passed to InternetRun, which is also used
                         // for web addresses. This lets the same helper open a local file.
-                        GeneralTools.InternetRun(screenjpg2);
+                        GeneralTools.InternetRun(ScreenToJPG());
                         break;
 
                     case "HELP_WEBSITE":
@@ -556,8 +540,7 @@ namespace WinUI
                         break;
 
                     case "HELP_CHECKUPDATES":
-                        WinUI.Help.frmUpdateCheck frmCU;
-                        frmCU = new WinUI.Help.frmUpdateCheck();
+                        WinUI.Help.frmUpdateCheck frmCU = new WinUI.Help.frmUpdateCheck();
                         // This form is shown modally with the main window as its owner.
                         frmCU.ShowDialog(this);
                         break;
@@ -602,8 +585,7 @@ namespace WinUI
                             string file = System.IO.Path.Combine(Config.CommonAppDataPath, "Copyright.doc");
                             if (!System.IO.File.Exists(file))
                             {
-                                System.Reflection.Assembly thisExe;
-                                thisExe = System.Reflection.Assembly.GetExecutingAssembly();
+                                System.Reflection.Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
                                 using (System.IO.Stream file2 = thisExe.GetManifestResourceStream("WinUI.Resources.copyright.doc"))
                                 using (System.IO.FileStream fileOnDisk = new FileStream(file, FileMode.CreateNew, FileAccess.Write, FileShare.Write))
                                 {
@@ -625,8 +607,7 @@ namespace WinUI
                         break;
 
                     case "HELP_VIDEOS":
-                        WinUI.Help.frmHelp frmH;
-                        frmH = new WinUI.Help.frmHelp();
+                        WinUI.Help.frmHelp frmH = new WinUI.Help.frmHelp();
                         frmH.Show();
                         break;
 
@@ -658,12 +639,12 @@ namespace WinUI
         /// asks the user whether to get the add-on. An add-on value not listed leaves the path and
         /// warning empty, so the file check fails and the question shown is blank.
         /// </summary>
-        private void ShowBookAddon(CDAddon CDAddon)
+        private void ShowBookAddon(CDAddon addon)
         {
             string programFiles = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
             string appFolder = "";
             string warning = "";
-            switch (CDAddon)
+            switch (addon)
             {
                 case CDAddon.BooksLibrary:
                     appFolder = "BibleProBookReader\\Bible.BibleProBookReader.exe";
@@ -680,29 +661,26 @@ namespace WinUI
                     warning = "Thousands of Bible Maps!\n\nThe Bible Maps tool is not yet installed, would you like to get it?";
                     break;
             }
-            string data_BookReader;
             // appFolder is relative, so Path.Combine places it under the Program Files folder of
             // the running process.
-            data_BookReader = System.IO.Path.Combine(programFiles, appFolder);
-            bool canFind_BookReader;
-            canFind_BookReader = System.IO.File.Exists(data_BookReader);
-            if (canFind_BookReader)
+            string addonPath = System.IO.Path.Combine(programFiles, appFolder);
+            bool canFindAddon = System.IO.File.Exists(addonPath);
+            if (canFindAddon)
             {
-                Process findWindowProcess = new System.Diagnostics.Process();
-                findWindowProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(data_BookReader);
-                findWindowProcess.Start();
-                findWindowProcess.Dispose();
+                Process addonProcess = new System.Diagnostics.Process();
+                addonProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(addonPath);
+                addonProcess.Start();
+                addonProcess.Dispose();
             }
             else
             {
-                DialogResult dr;
-                dr = MessageBox.Show(warning, "Get the BiblePro Add on", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult dr = MessageBox.Show(warning, "Get the BiblePro Add on", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
                     // Every add-on, including the book library, leads to the same page when the
                     // user answers Yes.
-                    string findAppData = "http://evbelix.example/default.aspx?UC=BookLibraryCD";
-                    GeneralTools.InternetRun(findAppData);
+                    string addonPage = "http://evbelix.example/default.aspx?UC=BookLibraryCD";
+                    GeneralTools.InternetRun(addonPage);
                 }
             }
         }

@@ -561,7 +561,7 @@ namespace WinUI
                         {
                             htmlData = refCol[thRef.SelectedIndex].GetReferenceHTML(e.Book, e.Chapter, e.Verse);
                         }
-                        GeneralTools.CreateHTMLFileAndNavigateToIt(thRef.HTMLCurrentTabPage.HTMLControl, htmlData, e.UniqueID.ToString());
+                        GeneralTools.CreateHTMLFileAndNavigateToIt(thRef.HTMLCurrentTabPage.HTMLControl, htmlData, e.UniqueID);
                     }
                     else //NOT strongs
                     {
@@ -800,7 +800,6 @@ namespace WinUI
             //populate the search tabs from the search history
             try
             {
-                int count = pref.MySearchHistory.Count;
                 thSearch.TabPages.Clear();
                
                 if (cboSearchControl.Items != null) cboSearchControl.Items.Clear();

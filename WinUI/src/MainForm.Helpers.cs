@@ -26,28 +26,24 @@ namespace WinUI
 		private void ExportHelper(Core.Common.TextType type, Core.Common.TextDestinationType dest)
 		{
 			#region for saving
-			string currentText = thMain.HTMLCurrentHTMLText;
-			string currentTextCom = thCom.HTMLCurrentHTMLText;
-			string currentTextRef = thRef.HTMLCurrentHTMLText;
-			string currentTextSearch = thSearch.HTMLCurrentHTMLText;
 			string html = "";
 			string plaintext = "";
 			switch (type)
 			{
 				case Core.Common.TextType.Main:
-					html = "<html><body>" + currentText + "</body></html>";
-					plaintext = thMain.HTMLCurrentPlainText;;
+					html = "<html><body>" + thMain.HTMLCurrentHTMLText + "</body></html>";
+					plaintext = thMain.HTMLCurrentPlainText;
 					break;
 				case Core.Common.TextType.Comment:
-					html = "<html><body>" + currentTextCom + "</body></html>";
-					plaintext = thCom.HTMLCurrentPlainText;;
+					html = "<html><body>" + thCom.HTMLCurrentHTMLText + "</body></html>";
+					plaintext = thCom.HTMLCurrentPlainText;
 					break;
 				case Core.Common.TextType.Reference:
-					html = "<html><body>" + currentTextRef + "</body></html>";
-					plaintext = thRef.HTMLCurrentPlainText;;
+					html = "<html><body>" + thRef.HTMLCurrentHTMLText + "</body></html>";
+					plaintext = thRef.HTMLCurrentPlainText;
 					break;
 				case Core.Common.TextType.Search:
-					html = "<html><body>" + currentTextSearch + "</body></html>";
+					html = "<html><body>" + thSearch.HTMLCurrentHTMLText + "</body></html>";
 					plaintext = thSearch.HTMLCurrentPlainText;
 					break;
 			}
@@ -216,23 +212,17 @@ namespace WinUI
 		///Email Helper for Text
 		public void EmailHelper(Core.Common.TextType type)
 		{
-			string currentText = "";
-			string currentTextCom = "";
-			string currentTextRef = "";
 			string currentTextSearch = "";
 			switch (type)
 			{
 				case Core.Common.TextType.Main:
-					currentText = thMain.HTMLCurrentHTMLText;
-					Core.Common.GeneralTools.Email(currentText);
+					Core.Common.GeneralTools.Email(thMain.HTMLCurrentHTMLText);
 					break;
 				case Core.Common.TextType.Comment:
-					currentTextCom = thCom.HTMLCurrentHTMLText;
-					Core.Common.GeneralTools.Email(currentTextCom);
+					Core.Common.GeneralTools.Email(thCom.HTMLCurrentHTMLText);
 					break;
 				case Core.Common.TextType.Reference:
-					currentTextRef = thRef.HTMLCurrentHTMLText;
-					Core.Common.GeneralTools.Email(currentTextRef);
+					Core.Common.GeneralTools.Email(thRef.HTMLCurrentHTMLText);
 					break;
 				case Core.Common.TextType.Search:
 					// With no search tabs open, an empty string is e-mailed.
@@ -375,25 +365,25 @@ namespace WinUI
 		/// Captures only the primary monitor to a fixed path. Returns the path, or "" if any step
 		/// fails.
 		/// </summary>
-		public static unsafe string ScreenToJPG()
+		public static string ScreenToJPG()
 		{
 			try
 			{
-				IntPtr dc1 = CreateDC("DISPLAY", null, null, IntPtr.Zero);
-				Graphics desktopGr = Graphics.FromHdc(dc1);
+				IntPtr displayDC = CreateDC("DISPLAY", null, null, IntPtr.Zero);
+				Graphics desktopGr = Graphics.FromHdc(displayDC);
 				Bitmap BmpScreenshot = new Bitmap(System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Width,
 				System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Height, desktopGr);
 				Graphics memoryGr = Graphics.FromImage(BmpScreenshot);
-				IntPtr dc3 = desktopGr.GetHdc();
-				IntPtr dc2 = memoryGr.GetHdc();
-				BitBlt(dc2, 0, 0, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Width, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Height, dc3, 0, 0, 13369376);
+				IntPtr desktopHdc = desktopGr.GetHdc();
+				IntPtr memoryHdc = memoryGr.GetHdc();
+				BitBlt(memoryHdc, 0, 0, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Width, System.Windows.Forms.SystemInformation.PrimaryMonitorSize.Height, desktopHdc, 0, 0, (int)CopyPixelOperation.SourceCopy);
 				// Both handles are released before Save, as a Graphics object cannot be used while
 				// its HDC is held.
-				desktopGr.ReleaseHdc(dc3);
-				memoryGr.ReleaseHdc(dc2);
+				desktopGr.ReleaseHdc(desktopHdc);
+				memoryGr.ReleaseHdc(memoryHdc);
 				memoryGr.Dispose();
 				desktopGr.Dispose();
-				DeleteDC(dc1);
+				DeleteDC(displayDC);
 				string s = "c:\\ErrorScreenShot.jpg";
 				try
 				{

@@ -210,7 +210,6 @@ namespace WinUI
 					// The position is reset to the first bible, book and chapter before the same
 					// load is tried again.
 					pref.LastBibleViewed=0;
-					pref.LastBibleViewed=0;
 					pref.LastBookViewed=0;
 					pref.LastChapterViewed=0;
 					

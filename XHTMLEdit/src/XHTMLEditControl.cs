@@ -36,9 +36,8 @@ namespace XHTMLEdit
 			this.axBrowser.Left = 0;
 			this.axBrowser.Width = this.Width;
 
-			object url = "about:blank";
 			object missing = System.Reflection.Missing.Value;
-			this.axBrowser.Navigate(url.ToString(), 
+			this.axBrowser.Navigate("about:blank", 
 				ref missing,
 				ref missing,
 				ref missing, 
