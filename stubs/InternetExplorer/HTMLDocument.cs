@@ -51,7 +51,7 @@ namespace mshtml
 			public void click() { if (Href != null && Doc.LinkClicked != null) Doc.LinkClicked(this, EventArgs.Empty); }
 		}
 
-		private static readonly Regex Tag = new Regex(@"<!--.*?-->|<(script|style)\b.*?</\1\s*>|<(/?)([a-zA-Z0-9]+)((?:[^>""']|""[^""]*""|'[^']*')*)>|&#?\w+;|\s+|[^<&\s]+|[<&]", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+		private static readonly Regex Token = new Regex(@"<!--.*?-->|<(script|style)\b.*?</\1\s*>|<(/?)([a-zA-Z0-9]+)((?:[^>""']|""[^""]*""|'[^']*')*)>|&#?\w+;|\s+|[^<&\s]+|[<&]", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 		private static readonly Regex Attr = new Regex(@"(href|name)\s*=\s*(?:""([^""]*)""|'([^']*)'|([^\s>]+))", RegexOptions.IgnoreCase);
 		private static readonly string Blocks = "|p|div|br|tr|li|h1|h2|h3|h4|h5|h6|table|blockquote|ol|ul|hr|dt|dd|pre|";
 
@@ -111,7 +111,7 @@ namespace mshtml
 			StringBuilder sb = new StringBuilder();
 			starts.Clear(); ends.Clear(); linkList.Clear(); anchors.Clear();
 			Element open = null;
-			foreach (Match m in Tag.Matches(html))
+			foreach (Match m in Token.Matches(html))
 			{
 				string v = m.Value;
 				if (m.Groups[3].Success)

@@ -145,10 +145,10 @@ public class UserControlsTests : IDisposable
 			TextBox view = (TextBox)tab.HTMLCurrentTabPage.HTMLControl.Controls[0].Controls[0];
 			int word = view.Text.IndexOf("beginningH7225");
 			System.Drawing.Point p = view.GetPositionFromCharIndex(word + 11);
-			BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
-			typeof(Control).GetMethod("OnMouseDown", inner).Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 2, p.X + 1, p.Y + 2, 0) });
+			BindingFlags nonPublic = BindingFlags.NonPublic | BindingFlags.Instance;
+			typeof(Control).GetMethod("OnMouseDown", nonPublic).Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 2, p.X + 1, p.Y + 2, 0) });
 			view.Select(word, 14);
-			typeof(Control).GetMethod("OnDoubleClick", inner).Invoke(view, new object[] { EventArgs.Empty });
+			typeof(Control).GetMethod("OnDoubleClick", nonPublic).Invoke(view, new object[] { EventArgs.Empty });
 			Assert.Equal("7225", clicked.Single().UniqueID);
 		}
 	}

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Tests.WinUITests
 {
-	/// <summary>Each dialog's job, from the main window's command that opens it.</summary>
+	/// <summary>What each dialog does, from the main window's command that opens it.</summary>
 	public class DialogTests : IClassFixture<Running>
 	{
 		private static void Set(Form form, string box, string text)

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.WinUITests
 {
-	/// <summary>One start of the program for the tests of its main window's jobs.</summary>
+	/// <summary>One start of the program for the tests of what its main window does.</summary>
 	public class Running : IDisposable
 	{
 		public Running() { App.Start(); }
@@ -194,9 +194,9 @@ namespace Tests.WinUITests
 			Form dialog = App.Wait(f => f.GetType().Name == "DialogForm", "the save dialog");
 			dialog.Invoke((Action)(() =>
 			{
-				BindingFlags all = BindingFlags.NonPublic | BindingFlags.Instance;
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", all).GetValue(App.Form.saveFileDialog)).Text = file;
-				((Button)typeof(FileDialog).GetField("openSaveButton", all).GetValue(App.Form.saveFileDialog)).PerformClick();
+				BindingFlags nonPublic = BindingFlags.NonPublic | BindingFlags.Instance;
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", nonPublic).GetValue(App.Form.saveFileDialog)).Text = file;
+				((Button)typeof(FileDialog).GetField("openSaveButton", nonPublic).GetValue(App.Form.saveFileDialog)).PerformClick();
 			}));
 			App.Until(() => File.Exists(file), "the exported file");
 			Assert.Contains("In the beginning", File.ReadAllText(file));

@@ -468,21 +468,21 @@ namespace WinUI.Stories
 
 					string HTML = story.GetStoryHTML(PageNumber + 1, ID, NAME);
 					
-					string HasRecord = "WinUI.Resources.GreenCheck.gif";
+					string iconResource = "WinUI.Resources.GreenCheck.gif";
 
 					// The tab icon comes only from this marker text in the generated HTML.
 					if (HTML.IndexOf("Story not recorded") > 0)
 					{
-						HasRecord = "WinUI.Resources.RedCross.gif";
+						iconResource = "WinUI.Resources.RedCross.gif";
 					}
 
                     Core.Common.GeneralTools.CreateHTMLFileAndNavigateToIt(Page.HTMLControl, HTML, "");
 					
 					// These names must match the embedded resource names. A wrong name gives a
 					// null stream, Image.FromStream then throws, and the catch below handles it.
-					System.IO.Stream reader = assembly.GetManifestResourceStream(HasRecord);
-                    Page.Image = new Bitmap(Image.FromStream(reader));
-					reader.Close();
+					System.IO.Stream stream = assembly.GetManifestResourceStream(iconResource);
+                    Page.Image = new Bitmap(Image.FromStream(stream));
+					stream.Close();
 					
 				}
 			
